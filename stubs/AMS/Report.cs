@@ -97,10 +97,11 @@ namespace AMS.Report
             bool portrait = data.Orientation == PrintData.PrintOrientation.Portrait;
             Panel page = new Panel { BackColor = Color.White, Text = string.Join(Environment.NewLine, lines), Location = new Point(20, 20),
                 Size = new Size(portrait ? 595 : 842, 40 + 16 * lines.Count) };
+            Font titleFont = new Font(page.Font.FontFamily, 14f, FontStyle.Bold);
             page.Paint += (s, e) =>
             {
                 for (int i = 0; i < lines.Count; i++)
-                    e.Graphics.DrawString(lines[i], i == 0 ? new Font(page.Font.FontFamily, 14f, FontStyle.Bold) : page.Font, Brushes.Black, 30, 20 + 16 * i);
+                    e.Graphics.DrawString(lines[i], i == 0 ? titleFont : page.Font, Brushes.Black, 30, 20 + 16 * i);
             };
             Form preview = new Form { Text = Convert.ToString(data.Parameters.ValueObject("P_보고서제목")), Size = new Size(page.Width + 60, 700),
                 AutoScroll = true, BackColor = Color.Gray };

@@ -32,9 +32,10 @@ namespace FAF.Common.Data
                 if (!dt.Columns.Contains(name)) dt.Columns.Add(name, typeof(string));
         }
 
+        /// <summary>Renames the column; skipped when it is missing or the new name is taken.</summary>
         public static void DataTable_RenameColumn(DataTable dt, string oldName, string newName)
         {
-            if (dt.Columns.Contains(oldName)) dt.Columns[oldName].ColumnName = newName;
+            if (dt.Columns.Contains(oldName) && !dt.Columns.Contains(newName)) dt.Columns[oldName].ColumnName = newName;
         }
 
         /// <summary>
