@@ -318,8 +318,8 @@ namespace AmaranthERP.Tests
             using (var h = new ScreenHarness())
             {
                 var link = h.Get<AMSGroupLabel>("amsGroupLabel4").Controls.OfType<LinkLabel>().Single();
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(link, new object[] { System.EventArgs.Empty });
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
                 Assert.NotNull(h.Opened("CMTR0012"));
             }
         }

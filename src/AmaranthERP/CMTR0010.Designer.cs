@@ -524,6 +524,7 @@ namespace PRIDAVIO.Screen
             this.colS.ColumnEdit = this.colce선택여부;
             this.colS.FieldName = "S";
             this.colS.Name = "colS";
+            this.colS.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             this.colS.Visible = true;
             this.colS.VisibleIndex = 0;
             this.colS.Width = 30;

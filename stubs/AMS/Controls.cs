@@ -67,7 +67,8 @@ namespace AMS.Controls.Panels
             label.Margin = Padding.Empty;
             label.Text = item.Text;
             item.Label = label;
-            label.Click += (s, e) => { if (item.IsLink) OnGroupLabelItemClick?.Invoke(this, new GroupLabelItemClickEventArgs(item)); };
+            LinkLabel link = label as LinkLabel;
+            if (link != null) link.LinkClicked += (s, e) => OnGroupLabelItemClick?.Invoke(this, new GroupLabelItemClickEventArgs(item));
             Controls.Add(label);
         }
     }

@@ -257,6 +257,5 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
 namespace DevExpress.Utils
 {
-    /// <summary>Stands for the namespace that CMTR0010's using names; the screen calls nothing of it.</summary>
-    public static class NamespaceMarker { }
+    public enum DefaultBoolean { Default, True, False }
 }

@@ -54,6 +54,7 @@ namespace DevExpress.XtraGrid.Columns
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean AllowSort { get; set; }
     }
 
     public class GridColumn : Component
@@ -395,7 +396,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             MouseUp?.Invoke(this, e);
             GridHitInfo hit = CalcHitInfo(e.Location);
-            if (e.Button != MouseButtons.Left || hit.HitTest != GridHitTest.Column) return;
+            if (e.Button != MouseButtons.Left || hit.HitTest != GridHitTest.Column || hit.Column.OptionsColumn.AllowSort == DevExpress.Utils.DefaultBoolean.False) return;
             _sortDescending = _sortColumn == hit.Column && !_sortDescending;
             _sortColumn = hit.Column;
             RefreshRows();
