@@ -23,10 +23,15 @@ namespace AmaranthERP.Tests
         }
 
         [Fact]
-        public void Open_UnknownUser_ScreenDoesNotOpen()
+        public void Open_UnknownUserOrContractWithoutErp()
         {
             using (var h = new ScreenHarness("nobody"))
                 Assert.Null(h.Screen);
+            using (var h = new ScreenHarness("park"))
+            {
+                Assert.False(h.Get<Control>("btn전송결과").Visible);
+                Assert.Equal(0, h.View.RowCount);
+            }
         }
 
         [Fact]
