@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,12 +13,16 @@ namespace AmaranthERP.Tests
         [Fact]
         public void Open_SignedInUser_ShowsScreenAndRunsSearchOnShown()
         {
-            using (var h = new ScreenHarness())
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            using (var h = new ScreenHarness(decemberSearch: false))
             {
                 Assert.True(h.Screen.Visible);
                 Assert.True(h.Get<Control>("btn전송결과").Visible);
                 Assert.Equal("- 전체 -", h.Text("cboMokrok"));
-                Assert.Equal(13, h.View.RowCount);
+                var range = h.Get<AMS.Controls.Editors.AMSDateEditFromTo>("l_Date_Date1");
+                Assert.Equal(new[] { DateTime.Today.ToString("yyyy-MM-01"), DateTime.Today.ToString("yyyy-MM-dd") }, new[] { range.From.Text, range.To.Text });
+                DateTime searched = DateTime.ParseExact(h.Text("lbl조회시점"), "yyyy.MM.dd HH:mm:ss 현재", null);
+                Assert.InRange(searched, before, DateTime.Now);
                 Assert.Empty(h.Messages);
             }
         }

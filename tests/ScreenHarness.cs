@@ -23,11 +23,13 @@ namespace AmaranthERP.Tests
         public readonly StandInServer Server;
         public readonly Form Screen;
 
-        public ScreenHarness(string uid = null)
+        /// <summary>Opens the screen; unless decemberSearch is false, then searches 2026-12-01 ~ 2026-12-31, the stand-in data's month, whatever the day.</summary>
+        public ScreenHarness(string uid = null, bool decemberSearch = true)
         {
             AMSFScreen.ShowMessage = (text, buttons, icon) => { Messages.Add(text); return Answer; };
             Screen = Example.Program.Open(uid, out Server) as Form;
             Pump();
+            if (Screen != null && decemberSearch) Search("2026-12-01", "2026-12-31");
         }
 
         public static void Pump()
