@@ -95,13 +95,15 @@ namespace AMS.Report
             if (data.Action != PrintData.PrintActionEnum.LocalPrint) return;
 
             bool portrait = data.Orientation == PrintData.PrintOrientation.Portrait;
+            Font titleFont = new Font(Control.DefaultFont.FontFamily, 14f, FontStyle.Bold);
+            // The title line takes its own font's height; every other line a 16 px step below it.
+            int below = 20 + titleFont.Height - 16;
             Panel page = new Panel { BackColor = Color.White, Text = string.Join(Environment.NewLine, lines), Location = new Point(20, 20),
-                Size = new Size(portrait ? 595 : 842, 40 + 16 * lines.Count) };
-            Font titleFont = new Font(page.Font.FontFamily, 14f, FontStyle.Bold);
+                Size = new Size(portrait ? 595 : 842, below + 20 + 16 * lines.Count) };
             page.Paint += (s, e) =>
             {
                 for (int i = 0; i < lines.Count; i++)
-                    e.Graphics.DrawString(lines[i], i == 0 ? titleFont : page.Font, Brushes.Black, 30, 20 + 16 * i);
+                    e.Graphics.DrawString(lines[i], i == 0 ? titleFont : page.Font, Brushes.Black, 30, i == 0 ? 20 : below + 16 * i);
             };
             Form preview = new Form { Text = Convert.ToString(data.Parameters.ValueObject("P_보고서제목")), Size = new Size(page.Width + 60, 700),
                 AutoScroll = true, BackColor = Color.Gray };
