@@ -214,21 +214,22 @@ namespace AmaranthERP.Tests
         }
 
         [Fact]
-        public void EachPrint_NormalRowsInView_OrWarnings()
+        public void EachPrint_CheckedNormalRowsInView_OrWarnings()
         {
             using (var h = new ScreenHarness())
             {
                 h.Click("btnEachPrint");
-                var list = (DataTable)h.Opened("CPTR0043").Option.Data["LIST"];
-                Assert.Equal(8, list.Rows.Count);
-                Assert.All(list.Rows.Cast<DataRow>(), r => Assert.EndsWith(" 원", r["입금액"].ToString()));
+                h.View.ClickCell(2, h.Column("colS"));
+                h.Click("btnEachPrint");
+                Assert.Equal(new[] { "인쇄할 내역이 없습니다. 처리결과가 정상인 내역을 한건이상 선택해주시기 바랍니다.",
+                    "정상으로 처리된 건에 한하여 확인증을 출력할 수 있습니다." }, h.Messages);
 
-                h.Get<RadioGroup>("amsRadioGroup_상태").SelectedIndex = 1;
+                h.View.ClickCell(0, h.Column("colS"));
+                h.View.ClickCell(1, h.Column("colS"));
                 h.Click("btnEachPrint");
-                h.Click("btnVSClear");
-                h.Click("btnEachPrint");
-                Assert.Equal(new[] { "정상으로 처리된 건에 한하여 확인증을 출력할 수 있습니다.",
-                    "인쇄할 내역이 없습니다. 처리결과가 정상인 내역을 한건이상 선택해주시기 바랍니다." }, h.Messages);
+                var list = (DataTable)h.Opened("CPTR0043").Option.Data["LIST"];
+                Assert.Equal(new[] { "P001", "P002" }, list.Rows.Cast<DataRow>().Select(r => r["입금인코드"].ToString()));
+                Assert.All(list.Rows.Cast<DataRow>(), r => Assert.EndsWith(" 원", r["입금액"].ToString()));
             }
         }
 

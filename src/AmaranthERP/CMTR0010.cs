@@ -1500,7 +1500,8 @@ namespace PRIDAVIO.Screen
             for (int i = 0; i < iRowCount; i++)
             {
                 DataRow row = gridView.GetDataRow(i);
-                dtbl.ImportRow(row);
+                if (row["S"].ToString().Equals("Y"))
+                    dtbl.ImportRow(row);
             }
 
             if(dtbl.Rows.Count == 0)
