@@ -306,7 +306,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 foreach (GridColumn column in _shown)
                 {
                     DataGridViewColumn gridColumn = column.ColumnEdit is RepositoryItemCheckEdit
-                        ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                        ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                     gridColumn.HeaderText = column.Caption;
                     gridColumn.Width = column.Width;
                     gridColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
